@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Welvafen
+{
+	public class PlugIn
+	{
+		static KeyedByTypeCollection<IIntegration> _Cache
+			= new KeyedByTypeCollection<IIntegration>();
+
+		#region Methods
+		/// <summary>
+		/// Unlike BuiltIn.Add, this caches null placeholders too.
+		/// </summary>
+		public static void Add(IIntegration integration)
+		{
+			if (!_Cache.Contains(integration))
+			{
+				_Cache.Add(integration);
+			}
+		}
+
+		/// <summary>
+		/// Returns the first cached entry assignable to T, even one whose IsNull is true; a new
+		/// TNull only when none matches.
+		/// </summary>
+		public static T GetIntegration<T, TNull>()
+			where T : IIntegration
+			where TNull : class, T, new()
+		{
+			T t = _Cache.Find<T>();
+			if (t != null)
+			{
+				return t;
+			}
+
+			return new TNull();
+		}
+		#endregion
+
+		#region Properties
+		/// <summary>
+		/// Enumerator over the live cache, so adding while enumerating invalidates it.
+		/// </summary>
+		public static IEnumerator<IIntegration> Integrations
+		{
+			get { return _Cache.GetEnumerator(); }
+		}
+		#endregion
+	}
+}
