@@ -21,7 +21,7 @@ namespace Welvafen
 				return;
 			}
 
-			if (!_Cache.Contains(service))
+			if (!_Cache.Contains(service.GetType()))
 			{
 				_Cache.Add(service);
 			}

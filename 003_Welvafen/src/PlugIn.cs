@@ -11,19 +11,23 @@ namespace Welvafen
 
 		#region Methods
 		/// <summary>
-		/// Unlike BuiltIn.Add, this caches null placeholders too.
+		/// Like BuiltIn.Add, this never caches null placeholders.
 		/// </summary>
 		public static void Add(IIntegration integration)
 		{
-			if (!_Cache.Contains(integration))
+			if (integration.IsNull)
+			{
+				return;
+			}
+
+			if (!_Cache.Contains(integration.GetType()))
 			{
 				_Cache.Add(integration);
 			}
 		}
 
 		/// <summary>
-		/// Returns the first cached entry assignable to T, even one whose IsNull is true; a new
-		/// TNull only when none matches.
+		/// Returns the first cached entry assignable to T; a new TNull only when none matches.
 		/// </summary>
 		public static T GetIntegration<T, TNull>()
 			where T : IIntegration

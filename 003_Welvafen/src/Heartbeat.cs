@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using Welvafen.Applications;
+
+namespace Welvafen
+{
+	/// <summary>
+	/// Starts the framework on first use of Singleton and shuts it down on Dispose. A start stage
+	/// does its own work before the IStart handlers of its name, a terminate stage after them.
+	/// </summary>
+	public class Heartbeat : IDisposable
+	{
+		static Heartbeat _Singleton;
+
+		readonly List<IStart> _Starts = Application.Create<IStart>();
+
+		#region Methods
+		void Start()
+		{
+			Raise(s => s.DoPreStart);
+
+			Application.Create<IService>().ForEach(BuiltIn.Add);
+			foreach (IService service in Each(BuiltIn.Services))
+			{
+				service.Initiate();
+			}
+			Raise(s => s.DoBuiltInStart);
+
+			Application.Create<IIntegration>().ForEach(PlugIn.Add);
+			foreach (IIntegration integration in Each(PlugIn.Integrations))
+			{
+				integration.Initiate();
+			}
+			Raise(s => s.DoPlugInStart);
+
+			Raise(s => s.DoPreDatabaseStart);
+			Raise(s => s.DoDatabaseStart);
+			Raise(s => s.DoPostDatabaseStart);
+			Raise(s => s.DoPostStart);
+		}
+
+		public void Dispose()
+		{
+			Raise(s => s.DoPlugInTerminate);
+			foreach (IIntegration integration in Each(PlugIn.Integrations))
+			{
+				integration.Terminate();
+			}
+
+			Raise(s => s.DoBuiltInTerminate);
+			foreach (IService service in Each(BuiltIn.Services))
+			{
+				service.Terminate();
+			}
+
+			Raise(s => s.DoPostTerminate);
+			_Singleton = null;
+		}
+
+		void Raise(Func<IStart, EventHandler> stage)
+		{
+			foreach (IStart start in _Starts)
+			{
+				stage(start)(this, EventArgs.Empty);
+			}
+		}
+
+		static IEnumerable<T> Each<T>(IEnumerator<T> items)
+		{
+			while (items.MoveNext())
+			{
+				yield return items.Current;
+			}
+		}
+		#endregion
+
+		#region Properties
+		/// <summary>
+		/// The one heartbeat, created and started on first use; a new one after Dispose.
+		/// </summary>
+		public static Heartbeat Singleton
+		{
+			get
+			{
+				if (_Singleton == null)
+				{
+					_Singleton = new Heartbeat();
+					_Singleton.Start();
+				}
+				return _Singleton;
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,7 @@
+namespace Welvafen
+{
+	public interface IIsNull
+	{
+		bool IsNull { get; }
+	}
+}

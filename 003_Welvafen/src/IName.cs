@@ -1,0 +1,7 @@
+namespace Welvafen
+{
+	public interface IName
+	{
+		string Name { get; }
+	}
+}
