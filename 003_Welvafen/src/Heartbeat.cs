@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Welvafen.Applications;
+using Welvafen.Data;
+using Welvafen.Data.Sources;
 
 namespace Welvafen
 {
@@ -34,6 +37,13 @@ namespace Welvafen
 			Raise(s => s.DoPlugInStart);
 
 			Raise(s => s.DoPreDatabaseStart);
+
+			IDataSource source = PlugIn.GetIntegration<IDataSource, NullDataSource>();
+			foreach (Type entity in Application.Types.Where(IsEntity))
+			{
+				source.Build(entity);
+			}
+			Application.Create<IDataInitializer>().ForEach(i => i.Initiate());
 			Raise(s => s.DoDatabaseStart);
 			Raise(s => s.DoPostDatabaseStart);
 			Raise(s => s.DoPostStart);
@@ -63,6 +73,18 @@ namespace Welvafen
 			{
 				stage(start)(this, EventArgs.Empty);
 			}
+		}
+
+		static bool IsEntity(Type type)
+		{
+			for (Type b = type.BaseType; b != null; b = b.BaseType)
+			{
+				if (b.IsGenericType && b.GetGenericTypeDefinition() == typeof(ObjectEntity<>))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		static IEnumerable<T> Each<T>(IEnumerator<T> items)

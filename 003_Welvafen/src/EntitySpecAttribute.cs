@@ -1,0 +1,9 @@
+using System;
+
+namespace Welvafen.Data
+{
+	[AttributeUsage(AttributeTargets.Class)]
+	public class EntitySpecAttribute : Attribute
+	{
+	}
+}
