@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Reflection;
 using Microsoft.Data.SqlClient;
 using Welvafen.Data.Sources;
 
@@ -70,13 +71,13 @@ namespace Welvafen.Data.MSSql
 
         public Result Add(object entity)
         {
-            List<System.Reflection.PropertyInfo> columns = Table.Columns(entity.GetType());
+            List<PropertyInfo> columns = Table.Columns(entity.GetType());
             try
             {
                 Run(c =>
                 {
                     c.CommandText = "INSERT INTO [" + entity.GetType().Name + "] ("
-                        + string.Join(", ", columns.Select(p => "[" + p.Name + "]")) + ") VALUES ("
+                        + Names(columns) + ") VALUES ("
                         + string.Join(", ", columns.Select(p => Parameter(c, p.GetValue(entity)))) + ")";
                     return c.ExecuteNonQuery();
                 });
@@ -113,8 +114,8 @@ namespace Welvafen.Data.MSSql
         /// </summary>
         static List<T> Read<T>(DbCommand command, string clauses) where T : new()
         {
-            List<System.Reflection.PropertyInfo> columns = Table.Columns(typeof(T));
-            command.CommandText = "SELECT " + string.Join(", ", columns.Select(p => "[" + p.Name + "]"))
+            List<PropertyInfo> columns = Table.Columns(typeof(T));
+            command.CommandText = "SELECT " + Names(columns)
                 + " FROM [" + typeof(T).Name + "]" + clauses;
             var items = new List<T>();
             using (DbDataReader reader = command.ExecuteReader())
@@ -150,6 +151,11 @@ namespace Welvafen.Data.MSSql
                 return "[" + member.Member.Name + "]";
             }
             return Parameter(command, Expression.Lambda(expression).Compile().DynamicInvoke());
+        }
+
+        static string Names(List<PropertyInfo> columns)
+        {
+            return string.Join(", ", columns.Select(p => "[" + p.Name + "]"));
         }
 
         static string Parameter(DbCommand command, object value)
