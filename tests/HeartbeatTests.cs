@@ -58,6 +58,7 @@ namespace Welvafen.Tests
             var real = new TestIntegration();
             PlugIn.Add(new NullTestIntegration());
             PlugIn.Add(real);
+            PlugIn.Add(new TestIntegration());
             Assert.Same(real, PlugIn.GetIntegration<ITestIntegration, NullTestIntegration>());
         }
     }
