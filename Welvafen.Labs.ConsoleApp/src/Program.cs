@@ -9,7 +9,7 @@ namespace Welvafen.Labs.ConsoleApp
         {
             // Disposing the shared Heartbeat at the end of this block is what shuts the framework
             // down, so the block must stay open for as long as the app should run.
-            using (Heartbeat heartbeat = Heartbeat.Singleton)
+            using (Heartbeat.Singleton)
             {
                 Console.Write("Press any key to exit.");
                 // Blocks the main thread so the heartbeat keeps running; without it the using

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Linq;
 
 namespace Welvafen
@@ -35,12 +34,11 @@ namespace Welvafen
 			where T : IService
 			where TNull : class, T, new()
 		{
-			Collection<T> l = _Cache.FindAll<T>();
-			foreach (T c in l)
+			foreach (T service in _Cache.FindAll<T>())
 			{
-				if (!c.IsNull)
+				if (!service.IsNull)
 				{
-					return c;
+					return service;
 				}
 			}
 

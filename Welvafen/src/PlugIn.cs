@@ -33,10 +33,10 @@ namespace Welvafen
 			where T : IIntegration
 			where TNull : class, T, new()
 		{
-			T t = _Cache.Find<T>();
-			if (t != null)
+			T integration = _Cache.Find<T>();
+			if (integration != null)
 			{
-				return t;
+				return integration;
 			}
 
 			return new TNull();
